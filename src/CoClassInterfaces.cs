@@ -40,4 +40,15 @@ namespace Interop.LmxProxy
     public interface AccessManager : IAccessManagerHost
     {
     }
+
+    /// <summary>
+    /// The proxy server, with the events of its first source interface, so that
+    /// new LMXProxyServer() creates the server and server.OnDataChange += handler compiles.
+    /// </summary>
+    [ComImport]
+    [Guid("ECEFF506-A752-46E3-9E31-0A8E257C9926")]
+    [CoClass(typeof(LMXProxyServerClass))]
+    public interface LMXProxyServer : ILMXProxyServer5, _ILMXProxyServerEvents_Event
+    {
+    }
 }
