@@ -453,11 +453,22 @@ namespace Interop.LmxProxy
         }
 
         /// <summary>
-        /// Dispose only suppresses finalization. It does not unadvise remaining sinks or release
-        /// the connection point, so subscribers must be removed one by one to release them.
+        /// Dispose unadvises every sink still advised and releases the connection point, so a
+        /// later add runs Init again.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (var helper in m_aEventSinkHelpers!)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -560,10 +571,22 @@ namespace Interop.LmxProxy
         }
 
         /// <summary>
-        /// Finalization is suppressed, but no sinks are unadvised here.
+        /// As in the first provider, every sink still advised is unadvised and the connection point
+        /// released.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (var helper in m_aEventSinkHelpers!)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }
