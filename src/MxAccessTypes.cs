@@ -301,7 +301,7 @@ namespace Interop.LmxProxy
         void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint? connectionPoint = null;
-            System.Guid guid = new(new byte[] { 0xB6, 0x99, 0x82, 0x84, 0x61, 0xDD, 0x0D, 0x4A, 0xA3, 0x04, 0x39, 0x47, 0xA5, 0x64, 0xB8, 0x9C });
+            System.Guid guid = typeof(_ILMXProxyServerEvents).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer!.Target!).FindConnectionPoint(ref guid, out connectionPoint);
             m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.Generic.List<_ILMXProxyServerEvents_SinkHelper>();
@@ -518,7 +518,7 @@ namespace Interop.LmxProxy
         void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint? connectionPoint = null;
-            System.Guid guid = new(new byte[] { 0xC4, 0x6F, 0x0A, 0xC7, 0xEF, 0x09, 0x31, 0x4F, 0x88, 0x74, 0xA0, 0x49, 0xFE, 0xE8, 0x7A, 0x95 });
+            System.Guid guid = typeof(_ILMXProxyServerEvents2).GUID;
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer!.Target!).FindConnectionPoint(ref guid, out connectionPoint);
             m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.Generic.List<_ILMXProxyServerEvents2_SinkHelper>();
