@@ -300,10 +300,8 @@ namespace Interop.LmxProxy
         /// </summary>
         void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint? connectionPoint = null;
             System.Guid guid = typeof(_ILMXProxyServerEvents).GUID;
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer!.Target!).FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer!.Target!).FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.Generic.List<_ILMXProxyServerEvents_SinkHelper>();
         }
 
@@ -318,12 +316,10 @@ namespace Interop.LmxProxy
                     if (m_ConnectionPoint == null)
                         Init();
                     var helper = new _ILMXProxyServerEvents_SinkHelper();
-                    var cookie = 0;
                     // Advise runs before the delegate is stored in the helper. A callback that
                     // arrives between Advise and the assignment finds a null delegate, and the
                     // helper ignores it. If Advise throws, nothing is added to the list.
-                    m_ConnectionPoint!.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    m_ConnectionPoint!.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnDataChangeDelegate = value;
                     m_aEventSinkHelpers!.Add(helper);
                 }
@@ -377,9 +373,7 @@ namespace Interop.LmxProxy
                     if (m_ConnectionPoint == null)
                         Init();
                     var helper = new _ILMXProxyServerEvents_SinkHelper();
-                    var cookie = 0;
-                    m_ConnectionPoint!.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    m_ConnectionPoint!.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnWriteCompleteDelegate = value;
                     m_aEventSinkHelpers!.Add(helper);
                 }
@@ -419,9 +413,7 @@ namespace Interop.LmxProxy
                     if (m_ConnectionPoint == null)
                         Init();
                     var helper = new _ILMXProxyServerEvents_SinkHelper();
-                    var cookie = 0;
-                    m_ConnectionPoint!.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    m_ConnectionPoint!.Advise(helper, out helper.m_dwCookie);
                     helper.m_OperationCompleteDelegate = value;
                     m_aEventSinkHelpers!.Add(helper);
                 }
@@ -517,10 +509,8 @@ namespace Interop.LmxProxy
         /// </summary>
         void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint? connectionPoint = null;
             System.Guid guid = typeof(_ILMXProxyServerEvents2).GUID;
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer!.Target!).FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer!.Target!).FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.Generic.List<_ILMXProxyServerEvents2_SinkHelper>();
         }
 
@@ -533,9 +523,7 @@ namespace Interop.LmxProxy
                     if (m_ConnectionPoint == null)
                         Init();
                     var helper = new _ILMXProxyServerEvents2_SinkHelper();
-                    var cookie = 0;
-                    m_ConnectionPoint!.Advise(helper, out cookie);
-                    helper.m_dwCookie = cookie;
+                    m_ConnectionPoint!.Advise(helper, out helper.m_dwCookie);
                     helper.m_OnBufferedDataChangeDelegate = value;
                     m_aEventSinkHelpers!.Add(helper);
                 }
